@@ -2,6 +2,8 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 public partial class ButtonHandling : MonoBehaviour
 {
+    public GameObject panel;
+    public Camera firstPersonCam, thirdPersonCam;
     /// <summary>
     /// Starts in first-person view with the pause panel hidden; null checks let either camera or
     /// the panel be left unassigned here.
