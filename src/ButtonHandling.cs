@@ -28,8 +28,8 @@ public partial class ButtonHandling : MonoBehaviour
     }
     public void PauseGame()
     {
-        // A time scale of zero freezes Time.deltaTime-based motion until ResumeGame sets it back
-        // to 1.
+        // A time scale of zero freezes Time.deltaTime-based motion until ResumeGame or
+        // ChangeScene sets it to 1.
         Time.timeScale = 0;
         panel.SetActive(true);
     }
@@ -41,6 +41,7 @@ public partial class ButtonHandling : MonoBehaviour
     }
     public void ChangeScene(string scene)
     {
+        Time.timeScale = 1;
         SceneManager.LoadScene(scene);
     }
     public void ChangeView()

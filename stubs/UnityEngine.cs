@@ -60,5 +60,5 @@ public class MonoBehaviour
 {
     public Transform transform = new();
     public void SendMessage(string methodName) =>
-        GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(this, null);
+        GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
 }

@@ -43,7 +43,9 @@ public class GameTests
     [Fact]
     public void ChangeSceneLoadsIt()
     {
+        buttons.PauseGame();
         buttons.ChangeScene("Level2");
+        Assert.Equal(1, Time.timeScale);
         Assert.Equal("Level2", SceneManager.loadedScene);
     }
 
