@@ -1,6 +1,6 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
-public partial class ButtonHandling : MonoBehaviour
+public class ButtonHandling : MonoBehaviour
 {
     public GameObject panel;
     public Camera firstPersonCam, thirdPersonCam;
